@@ -1,0 +1,29 @@
+namespace DxAppMobile.Translator.Resources
+{
+    using System.Diagnostics;
+    using Xamarin.Forms;
+    using Xamarin.Forms.Xaml;
+
+    [ContentProperty("Text")]
+    public partial class TranslationExtension : IMarkupExtension
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _resourceName;
+
+        public TranslationExtension() { }
+
+        public TranslationExtension(string resourceName)
+        {
+           
+        }
+
+         /// <summary>
+         /// ContentProperty("Text") routes element content written in XAML to this setter, which
+         /// stores it as the resource key.
+         /// </summary>
+         public string Text
+         {
+             set { _resourceName = value; }
+         }
+    }
+}
