@@ -14,7 +14,7 @@ namespace DxAppMobile.Translator.Resources
 
         public TranslationExtension(string resourceName)
         {
-           
+            _resourceName = resourceName;
         }
 
          /// <summary>
@@ -25,5 +25,10 @@ namespace DxAppMobile.Translator.Resources
          {
              set { _resourceName = value; }
          }
+
+        public object ProvideValue(System.IServiceProvider serviceProvider)
+        {
+            return Resource.ResourceManager.GetString(_resourceName);
+        }
     }
 }
