@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 using Xamarin.Forms;
 
 namespace Xamarin.CustomRenderer
@@ -29,20 +30,48 @@ namespace Xamarin.CustomRenderer
             SelectedIndexChanged += OnSelectedIndexChanged;
         }
 
-        public IList ItemsSource { set { } }
-        public string DisplayMemberBinding { set { } }
-        public object SelectedItem { set { } }
+        public IList ItemsSource { set { SetValue(ItemsSourceProperty, value); } }
+        public string DisplayMemberBinding { set { SetValue(DisplayMemberBindingProperty, value); } }
+        public object SelectedItem { set { SetValue(SelectedItemProperty, value); } }
 
         private static void OnItemsSourcePropertyChanged(BindableObject bindable, IEnumerable value, IEnumerable newValue)
         {
+            MyBindablePicker picker = (MyBindablePicker)bindable;
+            string displayMember = (string)picker.GetValue(DisplayMemberBindingProperty);
+
+            picker.Items.Clear();
+            if (newValue == null)
+                return;
+
+            foreach (object item in newValue)
+            {
+                if (string.IsNullOrEmpty(displayMember))
+                    picker.Items.Add(item.ToString());
+                else
+                    picker.Items.Add(Convert.ToString(item.GetType().GetRuntimeProperty(displayMember).GetValue(item, null)));
+            }
         }
 
         private static void OnSelectedItemPropertyChanged(BindableObject bindable, object value, object newValue)
         {
+            MyBindablePicker picker = (MyBindablePicker)bindable;
+            if (picker._indexChanging)
+                return;
+
+            picker._indexChanging = true;
+            picker.SelectedIndex = ((IList)picker.GetValue(ItemsSourceProperty)).IndexOf(newValue);
+            picker._indexChanging = false;
         }
 
         private void OnSelectedIndexChanged(object sender, EventArgs e)
         {
+            if (_indexChanging)
+                return;
+
+            IList items = (IList)GetValue(ItemsSourceProperty);
+            _indexChanging = true;
+            SelectedItem = SelectedIndex < 0 || SelectedIndex >= items.Count ? null : items[SelectedIndex];
+            _indexChanging = false;
         }
     }
 }

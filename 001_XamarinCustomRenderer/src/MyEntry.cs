@@ -10,7 +10,7 @@ namespace Xamarin.CustomRenderer
         /// </summary>
         public static readonly BindableProperty AutoSuggestionProperty = BindableProperty.CreateAttached(nameof(AutoSuggestion), typeof(bool), typeof(MyEntry), false);
 
-        public bool AutoSuggestion { set { } }
+        public bool AutoSuggestion { set { SetValue(AutoSuggestionProperty, value); } }
 
         public MyEntry()
             : base()

@@ -17,10 +17,13 @@ namespace Xamarin.CustomRenderer
             // Subscribing in the constructor routes every item tap to OnItemTapped.
             ItemTapped += OnItemTapped;
         }
-        public ICommand ItemClickCommand { set { } }
+        public ICommand ItemClickCommand { set { SetValue(ItemClickCommandProperty, value); } }
 
         void OnItemTapped(object sender, ItemTappedEventArgs e)
         {
+            ICommand command = (ICommand)GetValue(ItemClickCommandProperty);
+            if (command != null && command.CanExecute(e.Item))
+                command.Execute(e.Item);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Xamarin.Forms;
 
 namespace XLibraryTools
@@ -9,6 +10,18 @@ namespace XLibraryTools
     {
         public ImageSourceConverter()
         {
+        }
+
+        public override object ConvertFromInvariantString(string value)
+        {
+            if (value == null)
+                return null;
+
+            Uri uri;
+            if (Uri.TryCreate(value, UriKind.Absolute, out uri) && uri.Scheme != "file")
+                return ImageSource.FromUri(uri);
+
+            return ImageSource.FromFile(value);
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using Toasts.Forms.Plugin.Abstractions;
+using Xamarin.Forms;
 
 namespace XLibraryTools
 {
@@ -9,10 +11,12 @@ namespace XLibraryTools
         /// </summary>
         public static async void ShowToastError(string title, string msg)
         {
+            await DependencyService.Get<IToastNotificator>().Notify(ToastNotificationType.Error, title, msg, TimeSpan.FromSeconds(2));
         }
 
         public static async void ShowToastInfo(string title, string msg)
         {
+            await DependencyService.Get<IToastNotificator>().Notify(ToastNotificationType.Info, title, msg, TimeSpan.FromSeconds(2));
         }
 
         /// <summary>
@@ -20,10 +24,12 @@ namespace XLibraryTools
         /// </summary>
         public static async void ShowToastWarning(string title, string msg)
         {
+            await DependencyService.Get<IToastNotificator>().Notify(ToastNotificationType.Warning, title, msg, TimeSpan.FromSeconds(2));
         }
 
         public static async void ShowToastSuccess(string title, string msg)
         {
+            await DependencyService.Get<IToastNotificator>().Notify(ToastNotificationType.Success, title, msg, TimeSpan.FromSeconds(2));
         }
     }
 }

@@ -3,10 +3,7 @@ namespace XLibraryTools
     public class ScanResult
     {
         string _Text;
-        /// <summary>
-        /// Write-only, so a scanner implementation fills it and readers need another path.
-        /// </summary>
-        public string Text { set { _Text = value; } }
+        public string Text { get { return _Text; } set { _Text = value; } }
 
         public ScanResult()
         {

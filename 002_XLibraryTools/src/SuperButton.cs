@@ -33,23 +33,37 @@ namespace XLibraryTools
         Image image;
         Label label;
 
-        public Command CommandBinding { set { } }
+        public Command CommandBinding { set { SetValue(CommandProperty, value); } }
         /// <summary>
         /// async void event handler: exceptions cannot be observed by the raiser.
         /// </summary>
         async void TapGestureRecognizer_Tapped(object sender, EventArgs e)
         {
+            Command command = (Command)GetValue(CommandProperty);
+            if (command != null && command.CanExecute(null))
+                command.Execute(null);
         }
 
-        public string SourceBinding { set { } }
-        public string TextBinding { set { } }
+        public string SourceBinding { set { SetValue(SourceProperty, value); } }
+        public string TextBinding { set { SetValue(TextProperty, value); } }
 
         public SuperButton()
         {
+            InitializeComponent();
         }
 
         void InitializeComponent()
         {
+            image = new Image();
+            label = new Label { VerticalTextAlignment = TextAlignment.Center };
+            tapGestureRecognizer = new TapGestureRecognizer();
+            tapGestureRecognizer.Tapped += TapGestureRecognizer_Tapped;
+
+            stackLayout = new Grid();
+            stackLayout.Children.Add(image, 0, 0);
+            stackLayout.Children.Add(label, 1, 0);
+            stackLayout.GestureRecognizers.Add(tapGestureRecognizer);
+            Content = stackLayout;
         }
 
         /// <summary>
@@ -57,10 +71,12 @@ namespace XLibraryTools
         /// </summary>
         static void SourceImageBinding(BindableObject bindable, string oldValue, string newValue)
         {
+            ((SuperButton)bindable).image.Source = (ImageSource)new ImageSourceConverter().ConvertFromInvariantString(newValue);
         }
 
         static void TextImageBinding(BindableObject bindable, string oldValue, string newValue)
         {
+            ((SuperButton)bindable).label.Text = newValue;
         }
 
         static void CommandImageBinding(BindableObject bindable, Command oldValue, Command newValue)
