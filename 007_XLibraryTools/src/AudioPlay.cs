@@ -16,7 +16,8 @@ namespace XLibraryTools
         /// <param name="file">File.</param>
         public void Start(string file)
         {
-
+            _player = AVAudioPlayer.FromUrl(NSUrl.FromFilename(file));
+            _player.Play();
         }
 
         /// <summary>
@@ -25,6 +26,8 @@ namespace XLibraryTools
         /// <param name="buf">Buf.</param>
         public void Start(Byte[] buf)
         {
+            _player = AVAudioPlayer.FromData(NSData.FromArray(buf));
+            _player.Play();
         }
 
         /// <summary>
@@ -33,7 +36,8 @@ namespace XLibraryTools
         /// <param name="stream">Stream.</param>
         public void Start(Stream stream)
         {
-
+            _player = AVAudioPlayer.FromData(NSData.FromStream(stream));
+            _player.Play();
         }
 
         /// <summary>
@@ -41,7 +45,7 @@ namespace XLibraryTools
         /// </summary>
         public void Pause()
         {
-
+            _player?.Pause();
         }
 
         /// <summary>
@@ -49,7 +53,7 @@ namespace XLibraryTools
         /// </summary>
         public void Stop()
         {
-
+            _player?.Stop();
         }
 
         #region implementation of disposable
@@ -59,7 +63,8 @@ namespace XLibraryTools
         /// </summary>
         public void Dispose()
         {
-
+            _player?.Dispose();
+            _player = null;
         }
 
         /// <summary>

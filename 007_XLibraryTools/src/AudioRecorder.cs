@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using AVFoundation;
 using Foundation;
 
@@ -16,6 +18,7 @@ namespace XLibraryTools
         /// </summary>
         public AudioRecorder()
         {
+            Init();
         }
 
         /// <summary>
@@ -23,6 +26,15 @@ namespace XLibraryTools
         /// </summary>
         private void Init()
         {
+            _filename = Path.Combine(Path.GetTempPath(), string.Format("record{0}.pcm", Guid.NewGuid()));
+            _url = NSUrl.FromFilename(_filename);
+            // Linear PCM ('lpcm'), 44.1 kHz, mono, 16 bits per sample.
+            _settings = NSDictionary.FromObjectsAndKeys(
+                new object[] { 0x6C70636D, 44100, 1, 16 },
+                new object[] { AVAudioSettings.AVFormatIDKey, AVAudioSettings.AVSampleRateKey, AVAudioSettings.AVNumberOfChannelsKey, AVAudioSettings.AVLinearPCMBitDepthKey });
+
+            _recorder = AVAudioRecorder.Create(_url, new AudioSettings(_settings), out _error);
+            _recorder.PrepareToRecord();
         }
 
         /// <summary>
@@ -30,7 +42,7 @@ namespace XLibraryTools
         /// </summary>
         public void Start()
         {
-
+            _recorder.Record();
         }
 
         /// <summary>
@@ -38,7 +50,7 @@ namespace XLibraryTools
         /// </summary>
         public void Pause()
         {
-
+            _recorder.Pause();
         }
 
         /// <summary>
@@ -46,7 +58,47 @@ namespace XLibraryTools
         /// </summary>
         public void Stop()
         {
+            _recorder.Stop();
+        }
 
+        /// <summary>
+        /// The recorded samples.
+        /// </summary>
+        public byte[] GetRawBytes()
+        {
+            return File.ReadAllBytes(_filename);
+        }
+
+        /// <summary>
+        /// The recorded samples behind a WAV header built from the recording settings.
+        /// </summary>
+        public byte[] GetWaveBytes()
+        {
+            byte[] raw = GetRawBytes();
+            int sampleRate = ((NSNumber)_settings[AVAudioSettings.AVSampleRateKey]).Int32Value;
+            short channels = (short)((NSNumber)_settings[AVAudioSettings.AVNumberOfChannelsKey]).Int32Value;
+            short bitsPerSample = (short)((NSNumber)_settings[AVAudioSettings.AVLinearPCMBitDepthKey]).Int32Value;
+            short blockAlign = (short)(channels * bitsPerSample / 8);
+
+            using (MemoryStream stream = new MemoryStream())
+            using (BinaryWriter writer = new BinaryWriter(stream))
+            {
+                writer.Write(Encoding.ASCII.GetBytes("RIFF"));
+                writer.Write(36 + raw.Length);
+                writer.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                writer.Write(16);
+                writer.Write((short)1);
+                writer.Write(channels);
+                writer.Write(sampleRate);
+                writer.Write(sampleRate * blockAlign);
+                writer.Write(blockAlign);
+                writer.Write(bitsPerSample);
+                writer.Write(Encoding.ASCII.GetBytes("data"));
+                writer.Write(raw.Length);
+                writer.Write(raw);
+                writer.Flush();
+                return stream.ToArray();
+            }
         }
 
         /// <summary>
@@ -54,7 +106,7 @@ namespace XLibraryTools
         /// </summary>
         public void Dispose()
         {
-
+            _recorder.Dispose();
         }
 
 

@@ -1,4 +1,6 @@
-using XLabs.Platform.Mvvm;
+using System;
+using System.IO;
+using System.Threading.Tasks;
 using XLabs.Platform.Services.Media;
 
 namespace XLibraryTools
@@ -27,8 +29,36 @@ namespace XLibraryTools
         /// </summary>
         public CamPhoto()
         {
+            _mediaPicker = new MediaPicker();
         }
 
         #endregion
+
+        /// <summary>
+        /// Take a photo; its path.
+        /// </summary>
+        public async Task<string> TakePhotoAsync()
+        {
+            MediaFile file = await TakePhoto();
+            return file.Path;
+        }
+
+        /// <summary>
+        /// Take a photo; its content.
+        /// </summary>
+        public async Task<Stream> TakePhotoStreamAsync()
+        {
+            MediaFile file = await TakePhoto();
+            return file.Source;
+        }
+
+        private Task<MediaFile> TakePhoto()
+        {
+            return _mediaPicker.TakePhotoAsync(new CameraMediaStorageOptions
+            {
+                Directory = "Photos",
+                Name = string.Format("photo{0:yyyyMMddHHmmssfff}.jpg", DateTime.Now)
+            });
+        }
     }
 }

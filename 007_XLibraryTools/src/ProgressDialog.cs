@@ -1,4 +1,5 @@
 using System;
+using UIKit;
 
 namespace XLibraryTools
 {
@@ -7,13 +8,15 @@ namespace XLibraryTools
     /// </summary>
     public class ProgressDialog : IProgressDialog
     {
+        private UIAlertView _alert;
+
         /// <summary>
         /// Build a ProgressDialog with a message.
         /// </summary>
         /// <param name="msg">Message.</param>
         public void Build(String msg)
         {
-
+            _alert = new UIAlertView { Message = msg };
         }
 
         /// <summary>
@@ -21,7 +24,7 @@ namespace XLibraryTools
         /// </summary>
         public void LoadingDismiss()
         {
-
+            _alert.DismissWithClickedButtonIndex(0, true);
         }
 
         /// <summary>
@@ -29,7 +32,7 @@ namespace XLibraryTools
         /// </summary>
         public void LoadingShow()
         {
-
+            _alert.Show();
         }
 
     }

@@ -1,3 +1,4 @@
+using System.IO;
 using Foundation;
 
 namespace XLibraryTools
@@ -18,5 +19,17 @@ namespace XLibraryTools
         {
         }
         #endregion
+
+        /// <summary>
+        /// A stream of the file bundled with the app; null when there is no such file.
+        /// </summary>
+        public Stream GetStream(string fileName)
+        {
+            string path = NSBundle.MainBundle.PathForResource(Path.GetFileNameWithoutExtension(fileName), Path.GetExtension(fileName).TrimStart('.'));
+            if (path == null)
+                return null;
+
+            return File.OpenRead(path);
+        }
     }
 }

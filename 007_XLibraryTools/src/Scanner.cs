@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using ZXing;
 using ZXing.Mobile;
 
@@ -14,6 +15,19 @@ namespace XLibraryTools
         /// </summary>
         public Scanner()
         {
+        }
+
+        /// <summary>
+        /// Scan a code; no text when nothing was read.
+        /// </summary>
+        public async Task<ScanResult> Scan()
+        {
+            Result result = await new MobileBarcodeScanner().Scan();
+
+            ScanResult scanResult = new ScanResult();
+            if (result != null)
+                scanResult.Text = result.Text;
+            return scanResult;
         }
     }
 }

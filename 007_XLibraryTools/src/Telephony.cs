@@ -1,3 +1,4 @@
+using System;
 using Foundation;
 using UIKit;
 
@@ -14,6 +15,37 @@ namespace XLibraryTools
         /// </summary>
         public Telephony()
         {
+        }
+
+        /// <summary>
+        /// iOS gives apps no IMEI: the vendor identifier stands for it.
+        /// </summary>
+        public string GetImei()
+        {
+            return GetDeviceId();
+        }
+
+        public string GetDeviceId()
+        {
+            return UIDevice.CurrentDevice.IdentifierForVendor.AsString();
+        }
+
+        /// <summary>
+        /// An identifier generated once and kept, generated anew when the vendor identifier has changed.
+        /// </summary>
+        public string GetUnique()
+        {
+            Settings settings = new Settings();
+            string vendorId = GetDeviceId();
+            string unique = settings.GetValue("UniqueId");
+
+            if (unique == null || settings.GetValue("UniqueIdVendor") != vendorId)
+            {
+                unique = Guid.NewGuid().ToString();
+                settings.AddKeyValue("UniqueId", unique);
+                settings.AddKeyValue("UniqueIdVendor", vendorId);
+            }
+            return unique;
         }
 
     }

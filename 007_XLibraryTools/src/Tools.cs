@@ -16,5 +16,13 @@ namespace XLibraryTools
         {
         }
 
+        /// <summary>
+        /// The app's version.
+        /// </summary>
+        public string GetVersion()
+        {
+            return NSBundle.MainBundle.ObjectForInfoDictionary("CFBundleShortVersionString").ToString();
+        }
+
     }
 }
