@@ -5,9 +5,9 @@ namespace Miralix.WebApis.ShareModels.Models
     /// </summary>
     public class UserModel
     {
-        public string UserName { private get; set; }
+        public string UserName { get; set; }
 
-        public string Password { private get; set; }
+        public string Password { get; set; }
     }
     /// <summary>
     /// The constructor sets only three values; NeedSave keeps its default of false until it is set.

@@ -34,6 +34,16 @@ namespace Miralix.WebApis.ShareModels.Models
 
         public int PatientId { private get; set; }
 
+        public byte[] BlobCrypte { get; set; }
+
+        public DateTime? Date { get; set; }
+
+        public DateTime? BlobDate { get; set; }
+
+        public string DirPhysicalPath { get; set; }
+
+        public int MiralixID { get; set; }
+
     }
 
     /// <summary>

@@ -1,3 +1,6 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
 namespace Miralix.WebApis.ShareModels.Models
 {
    /// <summary>
@@ -62,6 +65,14 @@ namespace Miralix.WebApis.ShareModels.Models
        /// Administrative Gender
        /// </summary>
        public string AdministrativeGender { get; set; }
+
+       /// <summary>
+       /// The model read from a string token holding the JSON body.
+       /// </summary>
+       public static UserInformationsModel FromJson(JToken token)
+       {
+           return JsonConvert.DeserializeObject<UserInformationsModel>((string)token);
+       }
 
     }
 }

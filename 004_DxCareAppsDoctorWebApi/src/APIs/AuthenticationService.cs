@@ -19,6 +19,22 @@ namespace DxCareAppsDoctorWebApi.APIs
         {
         }
 
+        public string Uri
+        {
+            get
+            {
+                return this._uri;
+            }
+        }
+
+        public TokenResponse Token
+        {
+            get
+            {
+                return this._token;
+            }
+        }
+
         public bool IsAuthentified
         {
             get
@@ -62,7 +78,7 @@ namespace DxCareAppsDoctorWebApi.APIs
             if (_log == null)
                 throw new System.ApplicationException("_log est null");
 #endif
-            TokenResponse tr = await ap.RequestResourceOwnerPasswordAsync(user.UserId, user.Password);
+            TokenResponse tr = await ap.RequestResourceOwnerPasswordAsync(user.UserName, user.Password);
             if (tr == null)
             {
                 _token = null;

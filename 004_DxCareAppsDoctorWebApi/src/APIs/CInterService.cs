@@ -13,13 +13,10 @@ namespace DxCareAppsDoctorWebApi.APIs
     {
         private readonly IAuthenticationService _authenticationService;
 
-         /// <summary>
-         /// Neither constructor stores its argument, so the authentication service field stays
-         /// unset in both.
-         /// </summary>
          public CInterService() { }
         public CInterService(IAuthenticationService authenticationService)
         {
+            _authenticationService = authenticationService;
         }
 
         public async Task<string> AddCInter(bool fromUrgences, decimal patientId)
@@ -33,7 +30,7 @@ namespace DxCareAppsDoctorWebApi.APIs
                 httpClient.DefaultRequestHeaders.Accept.Clear();
                 // The Accept header is replaced with a versioned vendor string rather than a plain
                 // media type.
-                httpClient.DefaultRequestHeaders.Add("Accept", "Miralix.Digiposte.API/3.1.0.0 (content=application/json; x-api-version=3.1.0.0; charset=UTF-8)");
+                httpClient.DefaultRequestHeaders.TryAddWithoutValidation("Accept", "Miralix.Digiposte.API/3.1.0.0 (content=application/json; x-api-version=3.1.0.0; charset=UTF-8)");
 
                 HttpResponseMessage responseMessage = await httpClient.GetAsync(url);
                 string strResult = await responseMessage.Content.ReadAsStringAsync();

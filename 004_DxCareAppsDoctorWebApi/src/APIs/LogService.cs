@@ -4,7 +4,6 @@ using System.Net.Http.Headers;
 using Miralix.WebApis.ShareModels.Models;
 using Miralix.WebApis.ShareModels;
 using DxCareAppsDoctorWebApi.Services;
-using Core_Adca_Apply;
 using System.Net;
 
 namespace DxCareAppsDoctorWebApi.APIs
@@ -19,6 +18,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 
         public LogService(IAuthenticationService authenticationService) 
         {
+            _authenticationService = authenticationService;
         }
 
         /// <summary>

@@ -24,6 +24,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 
 		public PatientService(IAuthenticationService authenticationService) 
 		{
+			_authenticationService = authenticationService;
 		}
 
 

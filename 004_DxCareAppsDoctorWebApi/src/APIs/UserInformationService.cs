@@ -24,6 +24,7 @@ namespace DxCareAppsDoctorWebApi.APIs
         /// </summary>
         private UserInformationService(IAuthenticationService authenticationService)
         {
+            _authenticationService = authenticationService;
         }
 
         /// <summary>
@@ -36,7 +37,7 @@ namespace DxCareAppsDoctorWebApi.APIs
             {
                 httpClient.DefaultRequestHeaders.Accept.Clear();
                 // Uses the same versioned vendor Accept string as the CInter calls.
-                httpClient.DefaultRequestHeaders.Add("Accept", "Miralix.Digiposte.API/3.1.0.0 (content=application/json; x-api-version=3.1.0.0; charset=UTF-8)");
+                httpClient.DefaultRequestHeaders.TryAddWithoutValidation("Accept", "Miralix.Digiposte.API/3.1.0.0 (content=application/json; x-api-version=3.1.0.0; charset=UTF-8)");
 
                 HttpResponseMessage responseMessage = await httpClient.GetAsync(url);
                 string strResult = await responseMessage.Content.ReadAsStringAsync();

@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using DxCareAppsDoctorWebApi.APIs;
-using Core_Adca_Apply;
 
 
 namespace DxCareAppsDoctorWebApi.APIs
@@ -19,6 +18,7 @@ namespace DxCareAppsDoctorWebApi.APIs
         public UserSettingsService(
             IAuthenticationService authenticationService)
 		{
+			_authenticationService = authenticationService;
 		}
 
 
