@@ -5,8 +5,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using DxCareAppsDoctorWebApi.APIs;
 using DxCareAppsDoctorWebApi.OAuth;
+using DxCareAppsDoctorWebApi.Services;
 using Microsoft.AspNetCore.Builder;
 using Miralix.WebApis.ShareModels.Models;
+using XLabs.Ioc;
 using Xunit;
 
 /// <summary>
@@ -22,6 +24,17 @@ public class WebApiFixture : IDisposable
     {
         _app = WebApiServer.Start("http://127.0.0.1:0/", TextWriter.Synchronized(_output));
         Address = _app.Urls.First() + "/";
+    }
+
+    /// <summary>
+    /// The user of the data file signed in, registered in the Resolver as the app does.
+    /// </summary>
+    public async Task<AuthenticationService> SignedIn()
+    {
+        var auth = new AuthenticationService();
+        Assert.Equal(0, await SignIn(auth, "dupont", "secret"));
+        Resolver.Register<IAuthenticationService>(auth);
+        return auth;
     }
 
     public async Task<int> SignIn(AuthenticationService auth, string userName, string password)

@@ -18,14 +18,6 @@ public class WebApiTests
         _server = server;
     }
 
-    async Task<AuthenticationService> SignedIn()
-    {
-        var auth = new AuthenticationService();
-        Assert.Equal(0, await _server.SignIn(auth, "dupont", "secret"));
-        Resolver.Register<IAuthenticationService>(auth);
-        return auth;
-    }
-
     [Fact]
     public async Task SignInAndOutGiveTheirCodes()
     {
@@ -45,7 +37,7 @@ public class WebApiTests
     [Fact]
     public async Task UserInformationAndViewMode()
     {
-        AuthenticationService auth = await SignedIn();
+        AuthenticationService auth = await _server.SignedIn();
         Assert.Equal("Dupont", (await new UserInformationService().Get()).FamilyName);
         Assert.Equal("2", await new UserSettingsService(auth).SetUserViewMode4(2));
     }
@@ -53,7 +45,7 @@ public class WebApiTests
     [Fact]
     public async Task CInterIsAddedUpdatedAndValidated()
     {
-        AuthenticationService auth = await SignedIn();
+        AuthenticationService auth = await _server.SignedIn();
         var cinter = new CInterService(auth);
         Assert.Contains("\"PatientId\":3,\"FromUrgences\":true", await cinter.AddCInter(true, 3));
         Assert.Contains("\"PatientId\":3,\"FromUrgences\":false", await cinter.Update_C_Inter(false, 3));
@@ -68,7 +60,7 @@ public class WebApiTests
     [Fact]
     public async Task LogReachesTheServerWhileDebugIsSet()
     {
-        await SignedIn();
+        await _server.SignedIn();
         Resolver.Register<ILogService>(new LogService());
         Log.i("Test", "quiet");
         Log.DEBUG = true;

@@ -7,11 +7,11 @@ namespace Miralix.WebApis.ShareModels.Models
     public class DocumentTypeModel
     {
 
-        public int? NiType { private get; set; }
+        public int? NiType { get; set; }
 
-        public string Text { private get; set; }
+        public string Text { get; set; }
 
-        public string Code { private get; set; }
+        public string Code { get; set; }
 
     }
 }

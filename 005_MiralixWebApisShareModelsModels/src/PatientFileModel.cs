@@ -3,8 +3,7 @@ using System;
 namespace Miralix.WebApis.ShareModels.Models
 {
     /// <summary>
-    /// Only the four file members can be read publicly, because IModelBytes needs public getters.
-    /// The rest can be written but only read inside the class.
+    /// A patient's file; the four file members are those of IModelBytes.
     /// </summary>
     public class PatientFileModel : IModelBytes
     {
@@ -16,23 +15,23 @@ namespace Miralix.WebApis.ShareModels.Models
 
         public string Extension { get; set; }
 
-        public DateTime? CreateDateTime { private get; set; }
+        public DateTime? CreateDateTime { get; set; }
 
-        public string Description { private get; set; }
+        public string Description { get; set; }
 
-        public string Summary { private get; set; }
+        public string Summary { get; set; }
 
-        public int UserId { private get; set; }
+        public int UserId { get; set; }
 
-        public int FileId { private get; set; }
+        public int FileId { get; set; }
 
-        public string Nip { private get; set; }
+        public string Nip { get; set; }
 
-        public int NiType { private get; set; }
+        public int NiType { get; set; }
 
-        public string PatientNames { private get; set; }
+        public string PatientNames { get; set; }
 
-        public int PatientId { private get; set; }
+        public int PatientId { get; set; }
 
         public byte[] BlobCrypte { get; set; }
 

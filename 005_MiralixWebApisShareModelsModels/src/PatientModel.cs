@@ -6,18 +6,18 @@ namespace Miralix.WebApis.ShareModels.Models
     /// </summary>
     public class PatientModel
     {
-        public int LastVisiteId { private get; set; }
-        public int LastMouvementId { private get; set; }
-        public string LastName { private get; set; }
-        public string FirstName { private get; set; }
-        public string Age { private get; set; }
-        public string Nip { private get; set; }
-        public string Nda { private get; set; }
-        public string Admission { private get; set; }
-        public string LastVisite { private get; set; }
-        public string Sex { private get; set; }
-        public int Id { private get; set; }
-        public string BirthName { private get; set; }
-        public string DateNaissance { private get; set; }
+        public int LastVisiteId { get; set; }
+        public int LastMouvementId { get; set; }
+        public string LastName { get; set; }
+        public string FirstName { get; set; }
+        public string Age { get; set; }
+        public string Nip { get; set; }
+        public string Nda { get; set; }
+        public string Admission { get; set; }
+        public string LastVisite { get; set; }
+        public string Sex { get; set; }
+        public int Id { get; set; }
+        public string BirthName { get; set; }
+        public string DateNaissance { get; set; }
     }
 }

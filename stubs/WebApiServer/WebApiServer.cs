@@ -134,6 +134,42 @@ public class WebApiServer
             return Reply(validated);
         });
 
+        app.MapPut(V + "/Patient/Set_PatientPost", (string nip) => Reply(Find("Patients", "Nip", nip)));
+        app.MapPut(V + "/Patient/Set_PatientPostWithMvt", (string nip) =>
+        {
+            JsonNode patient = Find("Patients", "Nip", nip);
+            if (patient != null)
+                patient["LastMouvementId"] = NextId(List("Patients"), "LastMouvementId");
+            return Reply(patient);
+        });
+        app.MapPut(V + "/Patient/Set_PatientPut/{id}", (int id) => Reply(Find("Patients", "Id", id)));
+        app.MapGet(V + "/Patient/GetWithPostE2/{postId}", (int postId) =>
+        {
+            if (Find("Posts", "Id", postId) == null)
+                return Results.NotFound();
+            return Reply(new JsonArray(List("Patients").Where(item => (int)item["PostId"] == postId).Select(item => item.DeepClone()).ToArray()));
+        });
+        app.MapGet("/api/2.0.0.0/Patient/GetPatientFiles0/{patientId}", (int patientId) =>
+            Reply(new JsonArray(List("Files").Where(item => (int)item["PatientId"] == patientId).Select(item => item.DeepClone()).ToArray())));
+        app.MapGet(V + "/Patient/Get_Document_Type", (int categoryId, bool isSearchOpeNumeric) =>
+            Reply(new JsonArray(List("DocumentTypes").Where(item => (int)item["CategoryId"] == categoryId && (bool)item["Numeric"] == isSearchOpeNumeric).Select(item => item.DeepClone()).ToArray())));
+        app.MapPost(V + "/Patient/GetPatientFiles1ToUpload", (HttpRequest request) =>
+        {
+            IFormCollection form = request.ReadFormAsync().Result;
+            JsonNode patient = Find("Patients", "Id", (int?)JsonNode.Parse(form["Patient"])["Id"] ?? 0);
+            if (patient == null)
+                return Results.NotFound();
+
+            JsonNode file = JsonNode.Parse(form["File"]);
+            file["FileId"] = NextId(List("Files"), "FileId");
+            file["PatientId"] = patient["Id"].DeepClone();
+            file["Nip"] = (string)patient["Nip"];
+            file["PatientNames"] = patient["LastName"] + " " + patient["FirstName"];
+            file["CreateDateTime"] = DateTime.Now;
+            List("Files").Add(file);
+            return Results.Text("0" + file.ToJsonString());
+        });
+
         app.MapGet("/Logs/LogDebug/{tag},{msg}", (string tag, string msg) => WriteLog("Debug", tag, msg));
         app.MapGet(V + "/Logs/Log{level:regex(^(Infos|Warning|Error)$)}/{tag},{msg}", (string level, string tag, string msg) => WriteLog(level, tag, msg));
     }
