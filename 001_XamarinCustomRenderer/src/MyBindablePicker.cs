@@ -70,7 +70,7 @@ namespace Xamarin.CustomRenderer
 
             IList items = (IList)GetValue(ItemsSourceProperty);
             _indexChanging = true;
-            SelectedItem = SelectedIndex < 0 || SelectedIndex >= items.Count ? null : items[SelectedIndex];
+            SelectedItem = SelectedIndex < 0 ? null : items[SelectedIndex];
             _indexChanging = false;
         }
     }
