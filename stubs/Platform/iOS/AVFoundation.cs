@@ -19,10 +19,7 @@ namespace AVFoundation
     {
         public AudioSettings(NSDictionary dictionary)
         {
-            Dictionary = dictionary;
         }
-
-        public NSDictionary Dictionary { get; private set; }
     }
 
     public class AVAudioPlayer : NSObject
@@ -69,14 +66,12 @@ namespace AVFoundation
     {
         public NSUrl Url { get; private set; }
 
-        public AudioSettings Settings { get; private set; }
-
         public bool Recording { get; private set; }
 
         public static AVAudioRecorder Create(NSUrl url, AudioSettings settings, out NSError error)
         {
             error = null;
-            return new AVAudioRecorder { Url = url, Settings = settings };
+            return new AVAudioRecorder { Url = url };
         }
 
         public bool PrepareToRecord()

@@ -13,8 +13,6 @@ namespace Foundation
         {
             if (value is NSObject)
                 return (NSObject)value;
-            if (value is string)
-                return new NSString((string)value);
             return NSNumber.FromInt32(Convert.ToInt32(value));
         }
 

@@ -15,8 +15,6 @@ namespace UIKit
 
     public class UIAlertView : NSObject
     {
-        public string Title { get; set; }
-
         public string Message { get; set; }
 
         public bool Visible { get; private set; }
@@ -24,7 +22,7 @@ namespace UIKit
         public void Show()
         {
             Visible = true;
-            Console.WriteLine("[{0}] {1}", Title, Message);
+            Console.WriteLine(Message);
         }
 
         public void DismissWithClickedButtonIndex(int index, bool animated)
