@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using DxCareAppsDoctorWebApi;
 using DxCareAppsDoctorWebApi.APIs;
 using DxCareAppsDoctorWebApi.Models;
+using Microsoft.AspNetCore.Builder;
 using Miralix.WebApis.ShareModels.Models;
 using Xunit;
 
@@ -76,5 +77,20 @@ public class PatientTests
         Assert.Equal("Petit Anne", sent.PatientNames);
         Assert.Equal(new byte[] { 1, 2, 3 }, sent.BlobCrypte);
         Assert.Contains(await patients.GetMyDicteeFiles(2), f => f.FileId == sent.FileId && f.DirPhysicalPath == "/photos/plaie.jpg");
+    }
+
+    [Fact]
+    public async Task DicteeFileToUploadIsRead()
+    {
+        WebApplication app = WebApplication.Create();
+        app.Urls.Add("http://127.0.0.1:0");
+        app.MapGet("/api/2.0.0.0/Patient/GetPatientFilesToUpload", () => "0{\"FileName\":\"dictee.wav\"}");
+        await app.StartAsync();
+        var auth = new AuthenticationService();
+        auth.Connect(app.Urls.First() + "/", "app", "secret");
+
+        MyDicteePatientFileModel file = await new PatientService(auth).GetPatientFileToUpload(new MyPatientModel(), "{}", new MyDicteePatientFileModel(), 0, false);
+        await app.StopAsync();
+        Assert.Equal("dictee.wav", file.FileName);
     }
 }

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.Json.Nodes;
-using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -67,8 +66,6 @@ public class WebApiServer
     {
         app.Use((context, next) =>
         {
-            // The client builds the debug log's path with a doubled slash.
-            context.Request.Path = new PathString(Regex.Replace(context.Request.Path.Value, "//+", "/"));
             string authorization = context.Request.Headers.Authorization;
             lock (_data)
             {
@@ -170,8 +167,7 @@ public class WebApiServer
             return Results.Text("0" + file.ToJsonString());
         });
 
-        app.MapGet("/Logs/LogDebug/{tag},{msg}", (string tag, string msg) => WriteLog("Debug", tag, msg));
-        app.MapGet(V + "/Logs/Log{level:regex(^(Infos|Warning|Error)$)}/{tag},{msg}", (string level, string tag, string msg) => WriteLog(level, tag, msg));
+        app.MapGet(V + "/Logs/Log{level:regex(^(Debug|Infos|Warning|Error)$)}/{tag},{msg}", (string level, string tag, string msg) => WriteLog(level, tag, msg));
     }
 
     IResult WriteLog(string level, string tag, string msg)

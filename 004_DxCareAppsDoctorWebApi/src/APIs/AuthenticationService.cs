@@ -69,6 +69,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 			this._uri = uri;
 			this._clientId = clientId;
 			this._clientSecret = clientSecret;
+			this._log = delegate { };
 			this._token = null;
 		}
 

@@ -41,12 +41,8 @@ namespace DxCareAppsDoctorWebApi.APIs
                     httpClient.DefaultRequestHeaders.Add("Authorization", "Bearer " + this._token.AccessToken);
                     httpClient.DefaultRequestHeaders.Add("Accept", "application/json; charset=utf-8");
 
-                    // Unlike the other log methods this path has no api version segment and is
-                    // built from the full base address.
-                    string url = string.Format("{0}/Logs/LogDebug/{1},{2}", _uri, tag ?? "", msg ?? "");
+                    string url = string.Format(this._uri + "api/" + AppProperties.ApiVersion + "/Logs/LogDebug/{0},{1}", Uri.EscapeDataString(tag ?? ""), Uri.EscapeDataString(msg ?? ""));
 
-                    // Tag and message are placed raw into the path, so characters such as a slash
-                    // or comma change the route.
                     HttpResponseMessage response = await httpClient.GetAsync(url);
 
                     string res = await response.Content.ReadAsStringAsync();
@@ -82,7 +78,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 
                     // The relative path is resolved against BaseAddress, giving the base address,
                     // then api, version, Logs/LogInfos.
-                    string url = string.Format("api/" + AppProperties.ApiVersion + "/Logs/LogInfos/{0},{1}", tag ?? "", msg ?? "");
+                    string url = string.Format("api/" + AppProperties.ApiVersion + "/Logs/LogInfos/{0},{1}", Uri.EscapeDataString(tag ?? ""), Uri.EscapeDataString(msg ?? ""));
                     HttpResponseMessage response = await httpClient.GetAsync(url);
 
                     string res = await response.Content.ReadAsStringAsync();
@@ -117,7 +113,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 
                     // Here the full base address is already in the format string, so BaseAddress
                     // is not used to resolve it.
-                    string url = string.Format(this._uri + "api/" + AppProperties.ApiVersion + "/Logs/LogWarning/{0},{1}", tag ?? "", msg ?? "");
+                    string url = string.Format(this._uri + "api/" + AppProperties.ApiVersion + "/Logs/LogWarning/{0},{1}", Uri.EscapeDataString(tag ?? ""), Uri.EscapeDataString(msg ?? ""));
                     HttpResponseMessage response = await httpClient.GetAsync(url);
 
                     string res = await response.Content.ReadAsStringAsync();
@@ -151,7 +147,7 @@ namespace DxCareAppsDoctorWebApi.APIs
                     httpClient.DefaultRequestHeaders.Add("Accept", "application/json; charset=utf-8");
 
                     // Relative path resolved against BaseAddress, as for the info log.
-                    string url = string.Format("api/" + AppProperties.ApiVersion + "/Logs/LogError/{0},{1}", tag ?? "", msg ?? "");
+                    string url = string.Format("api/" + AppProperties.ApiVersion + "/Logs/LogError/{0},{1}", Uri.EscapeDataString(tag ?? ""), Uri.EscapeDataString(msg ?? ""));
                     HttpResponseMessage response = await httpClient.GetAsync(url);
 
                     string res = await response.Content.ReadAsStringAsync();

@@ -456,11 +456,9 @@ namespace DxCareAppsDoctorWebApi.APIs
 					{
 						string content = strResult.TrimStart('0');
 
-						PhotoPatientFileModel t = JsonConvert.DeserializeObject<PhotoPatientFileModel>(content);
+						MyDicteePatientFileModel t = JsonConvert.DeserializeObject<MyDicteePatientFileModel>(content);
 
-						// This cast throws unless the deserialized object is a
-						// MyDicteePatientFileModel, and the catch then returns null.
-						return (MyDicteePatientFileModel)t;
+						return t;
 
 					}
 				}
