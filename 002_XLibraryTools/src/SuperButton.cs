@@ -25,9 +25,9 @@ namespace XLibraryTools
         public static readonly BindableProperty CommandProperty = BindableProperty.Create(propertyName: "CommandProperty", returnType: typeof(Command), declaringType: typeof(SuperButton), defaultValue: default(Command), propertyChanging: (bindable, oldValue, newValue) => CommandImageBinding(bindable, (Command)oldValue, (Command)newValue));
 
         /// <summary>
-        /// Grid despite the field name; it hosts the image and the label.
+        /// Hosts the image and the label.
         /// </summary>
-        Grid stackLayout;
+        Grid grid;
         TapGestureRecognizer tapGestureRecognizer;
 
         Image image;
@@ -59,11 +59,11 @@ namespace XLibraryTools
             tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Tapped += TapGestureRecognizer_Tapped;
 
-            stackLayout = new Grid();
-            stackLayout.Children.Add(image, 0, 0);
-            stackLayout.Children.Add(label, 1, 0);
-            stackLayout.GestureRecognizers.Add(tapGestureRecognizer);
-            Content = stackLayout;
+            grid = new Grid();
+            grid.Children.Add(image, 0, 0);
+            grid.Children.Add(label, 1, 0);
+            grid.GestureRecognizers.Add(tapGestureRecognizer);
+            Content = grid;
         }
 
         /// <summary>
