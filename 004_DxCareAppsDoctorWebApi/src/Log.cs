@@ -31,11 +31,7 @@ namespace DxCareAppsDoctorWebApi
         {
             get
             {
-                ILogService t = Resolver.Resolve<ILogService>();
-                if (t == null)
-                    return null;
-
-                return t;
+                return Resolver.Resolve<ILogService>();
             }
         }
 

@@ -86,8 +86,8 @@ namespace DxCareAppsDoctorWebApi.APIs
                 return -2;
             }
 
-            int c;
-            if (int.TryParse(tr.Error, out c) == false)
+            int code;
+            if (int.TryParse(tr.Error, out code) == false)
             {
                 _token = null;
                 if (string.CompareOrdinal(tr.Error, "invalid_grant") == 0)
@@ -96,7 +96,7 @@ namespace DxCareAppsDoctorWebApi.APIs
                 return -1;
             }
 
-            if (c == 1111)
+            if (code == 1111)
             {
 				Logout();
                 return 1111;

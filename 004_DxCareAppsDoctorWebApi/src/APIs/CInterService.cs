@@ -47,8 +47,7 @@ namespace DxCareAppsDoctorWebApi.APIs
         public async Task<string> Update_C_Inter(bool i_from_urgences, decimal i_patientId)
         {
             
-                string url;
-                url = string.Format(this._uri + @"api/" + AppProperties.ApiVersion + "/CInter/Update_C_Inter?fromUrgences={0}&patientId={1}", i_from_urgences, i_patientId);
+                string url = string.Format(this._uri + @"api/" + AppProperties.ApiVersion + "/CInter/Update_C_Inter?fromUrgences={0}&patientId={1}", i_from_urgences, i_patientId);
 
                 using (HttpClient httpClient = new HttpClient())
                 {

@@ -45,7 +45,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 
                     HttpResponseMessage response = await httpClient.GetAsync(url);
 
-                    string res = await response.Content.ReadAsStringAsync();
+                    await response.Content.ReadAsStringAsync();
                     // A failed status is dropped without retry or report.
                     if (response.IsSuccessStatusCode == false)
                     {
@@ -81,7 +81,7 @@ namespace DxCareAppsDoctorWebApi.APIs
                     string url = string.Format("api/" + AppProperties.ApiVersion + "/Logs/LogInfos/{0},{1}", Uri.EscapeDataString(tag ?? ""), Uri.EscapeDataString(msg ?? ""));
                     HttpResponseMessage response = await httpClient.GetAsync(url);
 
-                    string res = await response.Content.ReadAsStringAsync();
+                    await response.Content.ReadAsStringAsync();
                     if (response.IsSuccessStatusCode == false)
                     {
                         return;
@@ -116,7 +116,7 @@ namespace DxCareAppsDoctorWebApi.APIs
                     string url = string.Format(this._uri + "api/" + AppProperties.ApiVersion + "/Logs/LogWarning/{0},{1}", Uri.EscapeDataString(tag ?? ""), Uri.EscapeDataString(msg ?? ""));
                     HttpResponseMessage response = await httpClient.GetAsync(url);
 
-                    string res = await response.Content.ReadAsStringAsync();
+                    await response.Content.ReadAsStringAsync();
                     if (response.IsSuccessStatusCode == false)
                     {
                         return;
@@ -150,7 +150,7 @@ namespace DxCareAppsDoctorWebApi.APIs
                     string url = string.Format("api/" + AppProperties.ApiVersion + "/Logs/LogError/{0},{1}", Uri.EscapeDataString(tag ?? ""), Uri.EscapeDataString(msg ?? ""));
                     HttpResponseMessage response = await httpClient.GetAsync(url);
 
-                    string res = await response.Content.ReadAsStringAsync();
+                    await response.Content.ReadAsStringAsync();
                     if (response.IsSuccessStatusCode == false)
                     {
                         return;

@@ -101,12 +101,8 @@ namespace DxCareAppsDoctorWebApi.APIs
 				if(responseMessage.IsSuccessStatusCode == false)
 					return null;
 
-				IEnumerable<MyPatientModel> itemsRes = JsonConvert.DeserializeObject<IEnumerable<MyPatientModel>>(result);
 				// A JSON null body gives null, the same result as a failed status.
-				if(itemsRes == null)
-					return null;
-
-				return itemsRes;
+				return JsonConvert.DeserializeObject<IEnumerable<MyPatientModel>>(result);
 			}
 		}
 
@@ -173,7 +169,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 		}
 
 
-		public async Task<IEnumerable<Miralix.WebApis.ShareModels.Models.PhotoPatientFileModel>> GetFiles(MyPatientModel patient, System.Func<string, Task<int>> updatestatus)
+		public async Task<IEnumerable<PhotoPatientFileModel>> GetFiles(MyPatientModel patient, Func<string, Task<int>> updatestatus)
         {
             // Always returns null after logging, which only reaches the server when Log.DEBUG is
             // true.
@@ -274,37 +270,37 @@ namespace DxCareAppsDoctorWebApi.APIs
 
 
 		public async Task<IEnumerable<PatientFileModel>> SendFiles(MyPatientModel Patient,
-				   List<Miralix.WebApis.ShareModels.Models.PhotoPatientFileModel> groupedFiles,
-				   System.Func<string, Task<int>> updatestatus)
+				   List<PhotoPatientFileModel> groupedFiles,
+				   Func<string, Task<int>> updatestatus)
 		{
 			//	PATIENT
-			Miralix.WebApis.ShareModels.Models.PatientModel patientnew = new Miralix.WebApis.ShareModels.Models.PatientModel();
+			PatientModel patientnew = new PatientModel();
 			// Copies every MyPatientModel property that also exists by name on PatientModel;
 			// same-named properties must have assignable types or SetValue throws, outside any
 			// try.
-			IEnumerable<System.Reflection.PropertyInfo> properties = typeof (MyPatientModel).GetRuntimeProperties();
-			foreach(System.Reflection.PropertyInfo  name in properties)
+			IEnumerable<PropertyInfo> properties = typeof (MyPatientModel).GetRuntimeProperties();
+			foreach(PropertyInfo property in properties)
 			{
-				System.Reflection.PropertyInfo t0 = patientnew.GetType().GetRuntimeProperty(name.Name);
+				PropertyInfo target = patientnew.GetType().GetRuntimeProperty(property.Name);
 
-				if(t0 != null)
-					t0.SetValue(patientnew, Patient.GetType().GetRuntimeProperty(name.Name).GetValue(Patient, null), null);
+				if(target != null)
+					target.SetValue(patientnew, Patient.GetType().GetRuntimeProperty(property.Name).GetValue(Patient, null), null);
 			}
 			var patientJson = JsonConvert.SerializeObject(patientnew);
 
 			//	PHOTO
-			List<Miralix.WebApis.ShareModels.Models.PhotoPatientFileModel> GroupedFilesJson = new List<PhotoPatientFileModel>();
+			List<PhotoPatientFileModel> GroupedFilesJson = new List<PhotoPatientFileModel>();
 			// Builds plain PhotoPatientFileModel copies of each file so the group serializes
 			// without subtype members.
 			for(int i = 0; i < groupedFiles.Count; i++)
 			{
 				var photoNew = new PhotoPatientFileModel();
 				properties = typeof (PhotoPatientFileModel).GetRuntimeProperties();
-				foreach(var name in properties)
+				foreach(var property in properties)
 				{
-					PropertyInfo t0 = photoNew.GetType().GetRuntimeProperty(name.Name);
-					if(t0 != null)
-						t0.SetValue(photoNew, groupedFiles[i].GetType().GetRuntimeProperty(name.Name).GetValue(groupedFiles[i], null), null);
+					PropertyInfo target = photoNew.GetType().GetRuntimeProperty(property.Name);
+					if(target != null)
+						target.SetValue(photoNew, groupedFiles[i].GetType().GetRuntimeProperty(property.Name).GetValue(groupedFiles[i], null), null);
 				}
 				GroupedFilesJson.Add(photoNew);
 			}
@@ -354,12 +350,12 @@ namespace DxCareAppsDoctorWebApi.APIs
 		{
 			PatientModel client = new PatientModel();
 			IEnumerable<PropertyInfo> properties = typeof (MyPatientModel).GetRuntimeProperties();
-			foreach(var name in properties)
+			foreach(var property in properties)
 			{
-				PropertyInfo t0 = client.GetType().GetRuntimeProperty(name.Name);
+				PropertyInfo target = client.GetType().GetRuntimeProperty(property.Name);
 
-				if(t0 != null)
-					t0.SetValue(client, i_client.GetType().GetRuntimeProperty(name.Name).GetValue(i_client, null), null);
+				if(target != null)
+					target.SetValue(client, i_client.GetType().GetRuntimeProperty(property.Name).GetValue(i_client, null), null);
 			}
 
 			return 0;
@@ -382,13 +378,11 @@ namespace DxCareAppsDoctorWebApi.APIs
 
 				using(HttpClient httpClient = new HttpClient())
 				{
-					PhotoPatientFileModel f = (PhotoPatientFileModel)file;
-
 					PatientFileModel fileAdd = new PatientFileModel()
 					{
-						BlobCrypte = f.BlobCrypte,
-						BlobDate = f.Date,
-						DirPhysicalPath = f.DirPhysicalPath,
+						BlobCrypte = file.BlobCrypte,
+						BlobDate = file.Date,
+						DirPhysicalPath = file.DirPhysicalPath,
 						MiralixID = 2222,
 					};
 
@@ -426,9 +420,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 						// TrimStart removes every leading zero, not only the first.
 						string result = strResult.TrimStart('0');
 
-						PatientFileModel t = JsonConvert.DeserializeObject<PatientFileModel>(result);
-
-						return t;
+						return JsonConvert.DeserializeObject<PatientFileModel>(result);
 
 					}
 				}
@@ -456,9 +448,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 					{
 						string content = strResult.TrimStart('0');
 
-						MyDicteePatientFileModel t = JsonConvert.DeserializeObject<MyDicteePatientFileModel>(content);
-
-						return t;
+						return JsonConvert.DeserializeObject<MyDicteePatientFileModel>(content);
 
 					}
 				}
@@ -474,7 +464,7 @@ namespace DxCareAppsDoctorWebApi.APIs
 
 
 		public async Task<IEnumerable<MyDicteePatientFileModel>> SendFiles1(MyPatientModel patient,
-									   IEnumerable<Miralix.WebApis.ShareModels.Models.PhotoPatientFileModel> files,
+									   IEnumerable<PhotoPatientFileModel> files,
 									   Func<string, Task<int>> updatestatus)
 		{
 			// Null patient or files returns null, distinct from the empty list returned otherwise.

@@ -45,7 +45,7 @@ namespace DxCareAppsDoctorWebApi.APIs
                 // JToken.FromObject on a string yields a string token holding the raw body, not a
                 // parsed object; FromJson receives that token.
                 if (responseMessage.StatusCode == System.Net.HttpStatusCode.OK)
-                    return Miralix.WebApis.ShareModels.Models.UserInformationsModel.FromJson(JToken.FromObject(strResult));
+                    return UserInformationsModel.FromJson(JToken.FromObject(strResult));
 
                 return null;
             }
